@@ -126,6 +126,10 @@ public class PromiseAdsManager : IntegerReadXML {
 					if(PlayerPrefs.HasKey(PromoCode)){
 					ShowToast("PromoCode used already");
 					}
+					else{
+					PlayerPrefs.SetString(PromoCode,"used");
+					ShowToast("PromoCode accepted");
+					}
 			}
 			else{
 				ShowToast("PromoCode is incorrect..");
