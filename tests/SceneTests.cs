@@ -48,28 +48,30 @@ public class SceneTests : GameTest
 		Assert.True(GameObject.Find("Main Camera") && GameObject.Find("TrafficLights"));
 	}
 
+	static void AssertSound(mute_sprite icon, bool on)
+	{
+		Assert.Equal(on ? 1 : 0, AudioListener.volume);
+		Assert.Same(on ? icon.sprite1 : icon.sprite2, icon.spriteRenderer.sprite);
+	}
+
 	[Fact]
 	public void AClickOnMuteTogglesSoundIconAndTheSavedValue()
 	{
 		GameScene();
 		var icon = Find<mute_sprite>("MuteButton");
-		Assert.Equal(1, AudioListener.volume);
-		Assert.Same(icon.sprite1, icon.spriteRenderer.sprite);
+		AssertSound(icon, true);
 		TapOn("MuteButton");
 		Host.Run(0.1f);
-		Assert.Equal(0, AudioListener.volume);
-		Assert.Same(icon.sprite2, icon.spriteRenderer.sprite);
+		AssertSound(icon, false);
 		Assert.Equal("true", PlayerPrefs.GetString("muteon"));
 
 		Engine.Reset();
 		GameScene();
 		icon = Find<mute_sprite>("MuteButton");
-		Assert.Equal(0, AudioListener.volume);
-		Assert.Same(icon.sprite2, icon.spriteRenderer.sprite);
+		AssertSound(icon, false);
 		TapOn("MuteButton");
 		Host.Run(0.1f);
-		Assert.Equal(1, AudioListener.volume);
-		Assert.Same(icon.sprite1, icon.spriteRenderer.sprite);
+		AssertSound(icon, true);
 		Assert.Equal("false", PlayerPrefs.GetString("muteon"));
 	}
 
