@@ -14,7 +14,7 @@ public static class AdIDs {
 	public static bool IsPortraitGame;
 	public static string NextLevel;
 	public static float NextLevelLoadTime;
-	// Matches PromiseAdsManager's defaults until the config sets it.
+	// Matches PromiseAdsManager's defaults until EditorDetails or the config sets it.
 	public static float AdDelayTime = 90;
 	
 	public static string ClientID;

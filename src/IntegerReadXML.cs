@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Xml;
 using UnityEngine;
 using ChartboostSDK;
@@ -133,8 +134,8 @@ public class IntegerReadXML : IntegerMoreGames {
 			MoreGamesPackageName=((XmlNode)xmlDoc).SelectNodes("gameconfigs/MoreGames")[0].Attributes.GetNamedItem("url").Value;
 			NeedMoreGames=bool.Parse(((XmlNode)xmlDoc).SelectNodes("gameconfigs/MoreGames")[0].Attributes.GetNamedItem("need").Value);
 			
-			levelCompAddDelay=float.Parse(((XmlNode)xmlDoc).SelectNodes("gameconfigs/g"+AdIDs.Xml_ID)[0].Attributes.GetNamedItem("lcDelay").Value);
-			levelFailAddDelay=float.Parse(((XmlNode)xmlDoc).SelectNodes("gameconfigs/g"+AdIDs.Xml_ID)[0].Attributes.GetNamedItem("lfDelay").Value);
+			levelCompAddDelay=float.Parse(((XmlNode)xmlDoc).SelectNodes("gameconfigs/g"+AdIDs.Xml_ID)[0].Attributes.GetNamedItem("lcDelay").Value,CultureInfo.InvariantCulture);
+			levelFailAddDelay=float.Parse(((XmlNode)xmlDoc).SelectNodes("gameconfigs/g"+AdIDs.Xml_ID)[0].Attributes.GetNamedItem("lfDelay").Value,CultureInfo.InvariantCulture);
 			
 
 			if(((XmlNode)xmlDoc).SelectNodes("gameconfigs/Promo").Count>0){
@@ -424,11 +425,11 @@ public class IntegerReadXML : IntegerMoreGames {
 			}
 			nodes=((XmlNode)xdoc).SelectNodes ("//adsetup/LevelLoadTime");
 			foreach (XmlNode node in nodes){
-				node.InnerText=AdIDs.NextLevelLoadTime.ToString();
+				node.InnerText=AdIDs.NextLevelLoadTime.ToString(CultureInfo.InvariantCulture);
 			}
 			nodes=((XmlNode)xdoc).SelectNodes ("//adsetup/AdDelayTime");
 			foreach (XmlNode node in nodes){
-				node.InnerText=AdIDs.AdDelayTime.ToString();
+				node.InnerText=AdIDs.AdDelayTime.ToString(CultureInfo.InvariantCulture);
 			}
 			
 			//gamecenter
@@ -494,7 +495,8 @@ public class IntegerReadXML : IntegerMoreGames {
 			AdIDs.Xml_ID=int.Parse (((XmlNode)xdoc).SelectNodes ("adsetup/XmlID")[0].InnerText);
 			AdIDs.IsPortraitGame=bool.Parse(((XmlNode)xdoc).SelectNodes ("adsetup/IsPortraitGame")[0].InnerText);
 			AdIDs.NextLevel=((XmlNode)xdoc).SelectNodes ("adsetup/NextLevel")[0].InnerText;
-			AdIDs.NextLevelLoadTime=float.Parse(((XmlNode)xdoc).SelectNodes ("adsetup/LevelLoadTime")[0].InnerText);
+			AdIDs.NextLevelLoadTime=float.Parse(((XmlNode)xdoc).SelectNodes ("adsetup/LevelLoadTime")[0].InnerText,CultureInfo.InvariantCulture);
+			AdIDs.AdDelayTime=float.Parse(((XmlNode)xdoc).SelectNodes ("adsetup/AdDelayTime")[0].InnerText,CultureInfo.InvariantCulture);
 			
 			
 			

@@ -23,7 +23,7 @@ public class newCam : MonoBehaviour {
 	public GUITexture greenLite;
 	
 	/// <summary>
-	/// Static, so these keep their values across scene reloads.
+	/// Static, so Start sets them back for each fly-over.
 	/// </summary>
 	public static bool cam2t=true;
 	public static  bool cam3t=false;
@@ -31,6 +31,8 @@ public class newCam : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		
+		cam2t=true;
+		cam3t=false;
 		if(PromiseAdsManager.Instance)
 		{
 			PromiseAdsManager.Instance.ShowAd(GameState.GAME_PLAY);

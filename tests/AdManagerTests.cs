@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -32,6 +33,13 @@ public class AdManagerTests : GameTest
 		Host.Run(0.2f);
 		Assert.Equal("GamePlay", Application.loadedLevelName);
 		Assert.True(manager);
+
+		Engine.Reset();
+		CultureInfo culture = CultureInfo.CurrentCulture;
+		CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+		try { Start(Config("lcDelay=\"1\"", "lcDelay=\"1.5\"")); }
+		finally { CultureInfo.CurrentCulture = culture; }
+		Assert.Equal(1.5f, IntegerReadXML.levelCompAddDelay);
 	}
 
 	[Fact]

@@ -24,8 +24,6 @@ public class SceneTests : GameTest
 	[Fact]
 	public void TheIntroFliesToCam2ThenCam3ThenShowsTheMainCameraOrSkipsOnATap()
 	{
-		newCam.cam2t = true;
-		newCam.cam3t = false;
 		GameScene();
 		Transform intro = GameObject.Find("IntroCamera").transform;
 		GameObject mainCam = intro.GetComponent<newCam>().mainCam, lights = intro.GetComponent<newCam>().trafficLights;
