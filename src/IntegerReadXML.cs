@@ -129,17 +129,17 @@ public class IntegerReadXML : IntegerMoreGames {
 			/// </summary>
 			void readDataToVariables()
 			{
-			CurrentIDInfo=((XmlNode)xmlDoc).SelectNodes("gameconfigs/g"+AdIDs.Xml_ID)[0].Attributes.GetNamedItem("st").Value;
-			PublisherName=((XmlNode)xmlDoc).SelectNodes("gameconfigs/publisher")[0].Attributes.GetNamedItem("name").Value;
-			MoreGamesPackageName=((XmlNode)xmlDoc).SelectNodes("gameconfigs/MoreGames")[0].Attributes.GetNamedItem("url").Value;
-			NeedMoreGames=bool.Parse(((XmlNode)xmlDoc).SelectNodes("gameconfigs/MoreGames")[0].Attributes.GetNamedItem("need").Value);
+			CurrentIDInfo=xmlDoc.SelectNodes("gameconfigs/g"+AdIDs.Xml_ID)[0].Attributes.GetNamedItem("st").Value;
+			PublisherName=xmlDoc.SelectNodes("gameconfigs/publisher")[0].Attributes.GetNamedItem("name").Value;
+			MoreGamesPackageName=xmlDoc.SelectNodes("gameconfigs/MoreGames")[0].Attributes.GetNamedItem("url").Value;
+			NeedMoreGames=bool.Parse(xmlDoc.SelectNodes("gameconfigs/MoreGames")[0].Attributes.GetNamedItem("need").Value);
 			
-			levelCompAddDelay=float.Parse(((XmlNode)xmlDoc).SelectNodes("gameconfigs/g"+AdIDs.Xml_ID)[0].Attributes.GetNamedItem("lcDelay").Value,CultureInfo.InvariantCulture);
-			levelFailAddDelay=float.Parse(((XmlNode)xmlDoc).SelectNodes("gameconfigs/g"+AdIDs.Xml_ID)[0].Attributes.GetNamedItem("lfDelay").Value,CultureInfo.InvariantCulture);
+			levelCompAddDelay=float.Parse(xmlDoc.SelectNodes("gameconfigs/g"+AdIDs.Xml_ID)[0].Attributes.GetNamedItem("lcDelay").Value,CultureInfo.InvariantCulture);
+			levelFailAddDelay=float.Parse(xmlDoc.SelectNodes("gameconfigs/g"+AdIDs.Xml_ID)[0].Attributes.GetNamedItem("lfDelay").Value,CultureInfo.InvariantCulture);
 			
 
-			if(((XmlNode)xmlDoc).SelectNodes("gameconfigs/Promo").Count>0){
-					PromoCode=((XmlNode)xmlDoc).SelectNodes("gameconfigs/Promo")[0].Attributes.GetNamedItem("code").Value;
+			if(xmlDoc.SelectNodes("gameconfigs/Promo").Count>0){
+					PromoCode=xmlDoc.SelectNodes("gameconfigs/Promo")[0].Attributes.GetNamedItem("code").Value;
 			}
 			
 			Debug.Log("current id info : "+CurrentIDInfo+" :: "+PromoCode);
@@ -158,18 +158,18 @@ public class IntegerReadXML : IntegerMoreGames {
 			
 			if(AdIDs.IsPortraitGame)
 			{
-				MoreGamesURL=((XmlNode)xmlDoc).SelectNodes ("gameconfigs/mg1")[0].Attributes.GetNamedItem("linkto").Value;
-				ExitPageURL=((XmlNode)xmlDoc).SelectNodes ("gameconfigs/mg1")[0].Attributes.GetNamedItem("exitlinkto").Value;
+				MoreGamesURL=xmlDoc.SelectNodes ("gameconfigs/mg1")[0].Attributes.GetNamedItem("linkto").Value;
+				ExitPageURL=xmlDoc.SelectNodes ("gameconfigs/mg1")[0].Attributes.GetNamedItem("exitlinkto").Value;
 			}
 			else
 			{//landscape
-				MoreGamesURL=((XmlNode)xmlDoc).SelectNodes ("gameconfigs/mg2")[0].Attributes.GetNamedItem("linkto").Value;
-				ExitPageURL=((XmlNode)xmlDoc).SelectNodes ("gameconfigs/mg2")[0].Attributes.GetNamedItem("exitlinkto").Value;
+				MoreGamesURL=xmlDoc.SelectNodes ("gameconfigs/mg2")[0].Attributes.GetNamedItem("linkto").Value;
+				ExitPageURL=xmlDoc.SelectNodes ("gameconfigs/mg2")[0].Attributes.GetNamedItem("exitlinkto").Value;
 			}
 			
 			try{
-			if(((XmlNode)xmlDoc).SelectNodes("gameconfigs/g"+AdIDs.Xml_ID)[0].Attributes.GetNamedItem("exithtml")!=null){
-						string exitHTML=((XmlNode)xmlDoc).SelectNodes("gameconfigs/g"+AdIDs.Xml_ID)[0].Attributes.GetNamedItem("exithtml").Value;
+			if(xmlDoc.SelectNodes("gameconfigs/g"+AdIDs.Xml_ID)[0].Attributes.GetNamedItem("exithtml")!=null){
+						string exitHTML=xmlDoc.SelectNodes("gameconfigs/g"+AdIDs.Xml_ID)[0].Attributes.GetNamedItem("exithtml").Value;
 						// Values of two characters or fewer keep the mg1/mg2 exit link.
 						if(exitHTML!=null && exitHTML.Length>2)
 						{
@@ -189,15 +189,15 @@ public class IntegerReadXML : IntegerMoreGames {
 			}
 			
 			// AdDelay/seconds applies first; a per-game adtoaddelay further down overrides it.
-			if(((XmlNode)xmlDoc).SelectNodes("gameconfigs/AdDelay").Count>0)
+			if(xmlDoc.SelectNodes("gameconfigs/AdDelay").Count>0)
 					{
-						var timedelay=((XmlNode)xmlDoc).SelectNodes("gameconfigs/AdDelay")[0].Attributes.GetNamedItem("seconds").Value;
+						var timedelay=xmlDoc.SelectNodes("gameconfigs/AdDelay")[0].Attributes.GetNamedItem("seconds").Value;
 						AdIDs.AdDelayTime=int.Parse(timedelay);
 					}
 			
 			//chartboosts
-			string cbappid=((XmlNode)xmlDoc).SelectNodes("gameconfigs/g"+AdIDs.Xml_ID)[0].Attributes.GetNamedItem("cbappid").Value;
-			string cbsecret=((XmlNode)xmlDoc).SelectNodes("gameconfigs/g"+AdIDs.Xml_ID)[0].Attributes.GetNamedItem("cbsecret").Value;
+			string cbappid=xmlDoc.SelectNodes("gameconfigs/g"+AdIDs.Xml_ID)[0].Attributes.GetNamedItem("cbappid").Value;
+			string cbsecret=xmlDoc.SelectNodes("gameconfigs/g"+AdIDs.Xml_ID)[0].Attributes.GetNamedItem("cbsecret").Value;
 			
 			
 			CBSettings.SetIOSAppId(cbappid);
@@ -205,15 +205,15 @@ public class IntegerReadXML : IntegerMoreGames {
 			Chartboost.instance.startChartboostWithDynamicIDs();
 			Chartboost.cacheInterstitial(CBLocation.Default);  
 			
-			AdIDs.Admob_ID=((XmlNode)xmlDoc).SelectNodes("gameconfigs/g"+AdIDs.Xml_ID)[0].Attributes.GetNamedItem("admobid").Value;
+			AdIDs.Admob_ID=xmlDoc.SelectNodes("gameconfigs/g"+AdIDs.Xml_ID)[0].Attributes.GetNamedItem("admobid").Value;
 			// Provisional timing from the AdDelay value; recomputed below once adtoaddelay is
 			// known.
 			PromiseAdsManager.requestAt=(int)AdIDs.AdDelayTime - 15;
 			PromiseAdsManager.adshowenAt = -(int)AdIDs.AdDelayTime;
 			
 			try{
-			if(((XmlNode)xmlDoc).SelectNodes("gameconfigs/g"+AdIDs.Xml_ID)[0].Attributes.GetNamedItem("adtoaddelay")!=null){
-						string tempdata=((XmlNode)xmlDoc).SelectNodes("gameconfigs/g"+AdIDs.Xml_ID)[0].Attributes.GetNamedItem("adtoaddelay").Value;
+			if(xmlDoc.SelectNodes("gameconfigs/g"+AdIDs.Xml_ID)[0].Attributes.GetNamedItem("adtoaddelay")!=null){
+						string tempdata=xmlDoc.SelectNodes("gameconfigs/g"+AdIDs.Xml_ID)[0].Attributes.GetNamedItem("adtoaddelay").Value;
 						if(tempdata!=null && tempdata.Length>0)
 						{
 							AdIDs.AdDelayTime=int.Parse(tempdata);
@@ -271,21 +271,21 @@ public class IntegerReadXML : IntegerMoreGames {
 			
 			if(AdIDs.IsPortraitGame)
 			{//portrait
-				MenuAdImageURL=((XmlNode)xmlDoc).SelectNodes ("gameconfigs/mpad")[0].Attributes.GetNamedItem("img1").Value;
+				MenuAdImageURL=xmlDoc.SelectNodes ("gameconfigs/mpad")[0].Attributes.GetNamedItem("img1").Value;
 			}
 			else//landscape
 			{
-				MenuAdImageURL=((XmlNode)xmlDoc).SelectNodes ("gameconfigs/mpad")[0].Attributes.GetNamedItem("img2").Value;
+				MenuAdImageURL=xmlDoc.SelectNodes ("gameconfigs/mpad")[0].Attributes.GetNamedItem("img2").Value;
 			}			
 			
 			
 		try{
-			if(((XmlNode)xmlDoc).SelectNodes("gameconfigs/g"+AdIDs.Xml_ID)[0].Attributes.GetNamedItem("mpad")!=null){
-						string tempdata=((XmlNode)xmlDoc).SelectNodes("gameconfigs/g"+AdIDs.Xml_ID)[0].Attributes.GetNamedItem("mpad").Value;
+			if(xmlDoc.SelectNodes("gameconfigs/g"+AdIDs.Xml_ID)[0].Attributes.GetNamedItem("mpad")!=null){
+						string tempdata=xmlDoc.SelectNodes("gameconfigs/g"+AdIDs.Xml_ID)[0].Attributes.GetNamedItem("mpad").Value;
 						if(tempdata!=null && tempdata.Length>2)
 						{
 							MenuAdImageURL=tempdata;		
-							mpadLinkToNew=((XmlNode)xmlDoc).SelectNodes("gameconfigs/g"+AdIDs.Xml_ID)[0].Attributes.GetNamedItem("mpadlinkto").Value;
+							mpadLinkToNew=xmlDoc.SelectNodes("gameconfigs/g"+AdIDs.Xml_ID)[0].Attributes.GetNamedItem("mpadlinkto").Value;
 						}				
 			}
 			}
@@ -312,7 +312,7 @@ public class IntegerReadXML : IntegerMoreGames {
 		public void LoadMarketURL()
 		{		
 		
-			string linkfinal=((XmlNode)xmlDoc).SelectNodes("gameconfigs/mpad")[0].Attributes.GetNamedItem("linkto").Value;	
+			string linkfinal=xmlDoc.SelectNodes("gameconfigs/mpad")[0].Attributes.GetNamedItem("linkto").Value;	
 			if(mpadLinkToNew!=string.Empty)
 			{
 				linkfinal=mpadLinkToNew;
@@ -390,84 +390,84 @@ public class IntegerReadXML : IntegerMoreGames {
 			XmlDocument xdoc=new XmlDocument();
 			
 			xdoc.Load(Location);
-			XmlNodeList nodes=((XmlNode)xdoc).SelectNodes ("//adsetup/AdmobID");
+			XmlNodeList nodes=xdoc.SelectNodes ("//adsetup/AdmobID");
 			foreach (XmlNode node in nodes){
 				node.InnerText=AdIDs.Admob_ID;
 			}
 			
-			nodes=((XmlNode)xdoc).SelectNodes ("//adsetup/AppodealKey");
+			nodes=xdoc.SelectNodes ("//adsetup/AppodealKey");
 			foreach (XmlNode node in nodes){
 				node.InnerText=AdIDs.AppodealKey;
 			}
-			nodes=((XmlNode)xdoc).SelectNodes ("//adsetup/XmlUrl");
+			nodes=xdoc.SelectNodes ("//adsetup/XmlUrl");
 			foreach (XmlNode node in nodes){
 				node.InnerText=AdIDs.XML_Url;
 			}
-			nodes=((XmlNode)xdoc).SelectNodes ("//adsetup/BackUpXmlUrl");
+			nodes=xdoc.SelectNodes ("//adsetup/BackUpXmlUrl");
 			foreach (XmlNode node in nodes){
 				node.InnerText=AdIDs.Backup_XML_Url;
 			}		
-			nodes=((XmlNode)xdoc).SelectNodes ("//adsetup/LocalXmlFileName");
+			nodes=xdoc.SelectNodes ("//adsetup/LocalXmlFileName");
 			foreach (XmlNode node in nodes){
 				node.InnerText=AdIDs.Resources_XML_FileName;
 			}
-			nodes=((XmlNode)xdoc).SelectNodes ("//adsetup/XmlID");
+			nodes=xdoc.SelectNodes ("//adsetup/XmlID");
 			foreach (XmlNode node in nodes){
 				node.InnerText=AdIDs.Xml_ID.ToString();
 			}
-		  nodes=((XmlNode)xdoc).SelectNodes ("//adsetup/IsPortraitGame");
+		  nodes=xdoc.SelectNodes ("//adsetup/IsPortraitGame");
 			foreach (XmlNode node in nodes){
 				node.InnerText=AdIDs.IsPortraitGame.ToString();
 			}
-			nodes=((XmlNode)xdoc).SelectNodes ("//adsetup/NextLevel");
+			nodes=xdoc.SelectNodes ("//adsetup/NextLevel");
 			foreach (XmlNode node in nodes){
 				node.InnerText=AdIDs.NextLevel;
 			}
-			nodes=((XmlNode)xdoc).SelectNodes ("//adsetup/LevelLoadTime");
+			nodes=xdoc.SelectNodes ("//adsetup/LevelLoadTime");
 			foreach (XmlNode node in nodes){
 				node.InnerText=AdIDs.NextLevelLoadTime.ToString(CultureInfo.InvariantCulture);
 			}
-			nodes=((XmlNode)xdoc).SelectNodes ("//adsetup/AdDelayTime");
+			nodes=xdoc.SelectNodes ("//adsetup/AdDelayTime");
 			foreach (XmlNode node in nodes){
 				node.InnerText=AdIDs.AdDelayTime.ToString(CultureInfo.InvariantCulture);
 			}
 			
 			//gamecenter
-			nodes=((XmlNode)xdoc).SelectNodes ("//adsetup/ClientID");
+			nodes=xdoc.SelectNodes ("//adsetup/ClientID");
 			foreach (XmlNode node in nodes){
 				node.InnerText=AdIDs.ClientID;
 			}
-			nodes=((XmlNode)xdoc).SelectNodes ("//adsetup/LeaderBoardID");
+			nodes=xdoc.SelectNodes ("//adsetup/LeaderBoardID");
 			foreach (XmlNode node in nodes){
 				node.InnerText=AdIDs.LeaderBoardID;
 			}
-			nodes=((XmlNode)xdoc).SelectNodes ("//adsetup/MarketLink");
+			nodes=xdoc.SelectNodes ("//adsetup/MarketLink");
 			foreach (XmlNode node in nodes){
 				node.InnerText=AdIDs.GameUrl;
 			}
-			nodes=((XmlNode)xdoc).SelectNodes ("//adsetup/GameName");
+			nodes=xdoc.SelectNodes ("//adsetup/GameName");
 			foreach (XmlNode node in nodes){
 				node.InnerText=AdIDs.GameName;
 			}
-			nodes=((XmlNode)xdoc).SelectNodes ("//adsetup/GameCaption");
+			nodes=xdoc.SelectNodes ("//adsetup/GameCaption");
 			foreach (XmlNode node in nodes){
 				node.InnerText=AdIDs.GameCaption;
 			}
 
-			nodes=((XmlNode)xdoc).SelectNodes ("//adsetup/GameIconURL");
+			nodes=xdoc.SelectNodes ("//adsetup/GameIconURL");
 			foreach (XmlNode node in nodes){
 				node.InnerText=AdIDs.IconURL;
 			}
-			nodes=((XmlNode)xdoc).SelectNodes ("//adsetup/GameDescription");
+			nodes=xdoc.SelectNodes ("//adsetup/GameDescription");
 			foreach (XmlNode node in nodes){
 				node.InnerText=AdIDs.Description;
 			}
-			nodes=((XmlNode)xdoc).SelectNodes ("//adsetup/GamePackageName");
+			nodes=xdoc.SelectNodes ("//adsetup/GamePackageName");
 			foreach (XmlNode node in nodes){
 				node.InnerText=AdIDs.GamePackageName;
 			}
 			
-			nodes=((XmlNode)xdoc).SelectNodes ("//adsetup/GoogleIABKey");
+			nodes=xdoc.SelectNodes ("//adsetup/GoogleIABKey");
 			foreach (XmlNode node in nodes){
 				node.InnerText=AdIDs.GoogleIABKey;
 			}
@@ -487,29 +487,29 @@ public class IntegerReadXML : IntegerMoreGames {
 			XmlDocument xdoc=new XmlDocument();
 			string data=((TextAsset)Resources.Load ("EditorDetails")).text;			
 			xdoc.LoadXml(data);
-			AdIDs.Admob_ID=((XmlNode)xdoc).SelectNodes ("adsetup/AdmobID")[0].InnerText;
-			AdIDs.AppodealKey=((XmlNode)xdoc).SelectNodes ("adsetup/AppodealKey")[0].InnerText;
-			AdIDs.XML_Url=((XmlNode)xdoc).SelectNodes ("adsetup/XmlUrl")[0].InnerText;
-			AdIDs.Backup_XML_Url=((XmlNode)xdoc).SelectNodes ("adsetup/BackUpXmlUrl")[0].InnerText;
-			AdIDs.Resources_XML_FileName= ((XmlNode)xdoc).SelectNodes ("adsetup/LocalXmlFileName")[0].InnerText;
-			AdIDs.Xml_ID=int.Parse (((XmlNode)xdoc).SelectNodes ("adsetup/XmlID")[0].InnerText);
-			AdIDs.IsPortraitGame=bool.Parse(((XmlNode)xdoc).SelectNodes ("adsetup/IsPortraitGame")[0].InnerText);
-			AdIDs.NextLevel=((XmlNode)xdoc).SelectNodes ("adsetup/NextLevel")[0].InnerText;
-			AdIDs.NextLevelLoadTime=float.Parse(((XmlNode)xdoc).SelectNodes ("adsetup/LevelLoadTime")[0].InnerText,CultureInfo.InvariantCulture);
-			AdIDs.AdDelayTime=float.Parse(((XmlNode)xdoc).SelectNodes ("adsetup/AdDelayTime")[0].InnerText,CultureInfo.InvariantCulture);
+			AdIDs.Admob_ID=xdoc.SelectNodes ("adsetup/AdmobID")[0].InnerText;
+			AdIDs.AppodealKey=xdoc.SelectNodes ("adsetup/AppodealKey")[0].InnerText;
+			AdIDs.XML_Url=xdoc.SelectNodes ("adsetup/XmlUrl")[0].InnerText;
+			AdIDs.Backup_XML_Url=xdoc.SelectNodes ("adsetup/BackUpXmlUrl")[0].InnerText;
+			AdIDs.Resources_XML_FileName= xdoc.SelectNodes ("adsetup/LocalXmlFileName")[0].InnerText;
+			AdIDs.Xml_ID=int.Parse (xdoc.SelectNodes ("adsetup/XmlID")[0].InnerText);
+			AdIDs.IsPortraitGame=bool.Parse(xdoc.SelectNodes ("adsetup/IsPortraitGame")[0].InnerText);
+			AdIDs.NextLevel=xdoc.SelectNodes ("adsetup/NextLevel")[0].InnerText;
+			AdIDs.NextLevelLoadTime=float.Parse(xdoc.SelectNodes ("adsetup/LevelLoadTime")[0].InnerText,CultureInfo.InvariantCulture);
+			AdIDs.AdDelayTime=float.Parse(xdoc.SelectNodes ("adsetup/AdDelayTime")[0].InnerText,CultureInfo.InvariantCulture);
 			
 			
 			
-			AdIDs.ClientID=((XmlNode)xdoc).SelectNodes ("adsetup/ClientID")[0].InnerText;
-			AdIDs.LeaderBoardID=((XmlNode)xdoc).SelectNodes ("adsetup/LeaderBoardID")[0].InnerText;
-			AdIDs.GameUrl=((XmlNode)xdoc).SelectNodes ("adsetup/MarketLink")[0].InnerText;
-			AdIDs.GameName=((XmlNode)xdoc).SelectNodes ("adsetup/GameName")[0].InnerText;
-			AdIDs.GameCaption=((XmlNode)xdoc).SelectNodes ("adsetup/GameCaption")[0].InnerText;
-			AdIDs.IconURL=((XmlNode)xdoc).SelectNodes ("adsetup/GameIconURL")[0].InnerText;
-			AdIDs.Description=((XmlNode)xdoc).SelectNodes ("adsetup/GameDescription")[0].InnerText;
-			AdIDs.GamePackageName=((XmlNode)xdoc).SelectNodes ("adsetup/GamePackageName")[0].InnerText;
+			AdIDs.ClientID=xdoc.SelectNodes ("adsetup/ClientID")[0].InnerText;
+			AdIDs.LeaderBoardID=xdoc.SelectNodes ("adsetup/LeaderBoardID")[0].InnerText;
+			AdIDs.GameUrl=xdoc.SelectNodes ("adsetup/MarketLink")[0].InnerText;
+			AdIDs.GameName=xdoc.SelectNodes ("adsetup/GameName")[0].InnerText;
+			AdIDs.GameCaption=xdoc.SelectNodes ("adsetup/GameCaption")[0].InnerText;
+			AdIDs.IconURL=xdoc.SelectNodes ("adsetup/GameIconURL")[0].InnerText;
+			AdIDs.Description=xdoc.SelectNodes ("adsetup/GameDescription")[0].InnerText;
+			AdIDs.GamePackageName=xdoc.SelectNodes ("adsetup/GamePackageName")[0].InnerText;
 			
-			AdIDs.GoogleIABKey=((XmlNode)xdoc).SelectNodes ("adsetup/GoogleIABKey")[0].InnerText;
+			AdIDs.GoogleIABKey=xdoc.SelectNodes ("adsetup/GoogleIABKey")[0].InnerText;
 		}
 		
 		#endregion
