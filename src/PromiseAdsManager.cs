@@ -187,7 +187,7 @@ public class PromiseAdsManager : IntegerReadXML {
 	{
 		DontDestroyOnLoad(this);
 		#region ID SETTING		
-		GameObjName=base.name;
+		GameObjName=name;
 		AdIDs.GetAllIDs();
 		
 		
