@@ -34,7 +34,7 @@ public class IntegerReadXML : IntegerMoreGames {
 			[HideInInspector]
 			public string AdmobXmlData = string.Empty;
 			[HideInInspector]
-			public string AppodealData = string.Empty;
+			public string ChartboostXmlData = string.Empty;
 			
 			[HideInInspector]
 			public string MenuAdImageURL;
@@ -152,7 +152,7 @@ public class IntegerReadXML : IntegerMoreGames {
 				if(adinfo[0]=="1"){
 					IsMenuAdOn=true;
 				}
-				AppodealData=adinfo[1];
+				ChartboostXmlData=adinfo[1];
 				AdmobXmlData=adinfo[2];
 				if(adinfo[3]=="1"){IsNoAdsButton=true;}
 			

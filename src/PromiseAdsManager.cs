@@ -37,7 +37,7 @@ public class PromiseAdsManager : IntegerReadXML {
 			{					
 					// States match by substring of their integer value, so "12" enables states 1,
 					// 2 and 12.
-					if(AppodealData.Contains(((int)currentState).ToString()))			
+					if(ChartboostXmlData.Contains(((int)currentState).ToString()))			
 							{																										
 								ShowChartBoostU5();
 								Debug.Log("AdLog Chartboost working.. ");								

@@ -15,7 +15,7 @@ public class AdManagerTests : GameTest
 		Assert.Equal("Sample+Studios", manager.PublisherName);
 		Assert.False(manager.IsMenuAdOn);
 		Assert.False(manager.IsNoAdsButton);
-		Assert.Equal("13", manager.AppodealData);
+		Assert.Equal("13", manager.ChartboostXmlData);
 		Assert.Equal("23", manager.AdmobXmlData);
 		Assert.Equal(1, IntegerReadXML.levelCompAddDelay);
 		Assert.Equal(0, IntegerReadXML.levelFailAddDelay);
